@@ -1,0 +1,13 @@
+namespace Tortadex.Common.Features.BookletCover
+{
+    using Infrastructure;
+
+    [FeatureStackIdAttribute(FeatureStackId.BookletCover, FeatureStackLevel.Presenter)]
+    public class BookletCoverPresenter : SelectionFeaturePresenter<ToggleData>
+    {
+        public BookletCoverPresenter(ISelectionFeatureView<ToggleData> view,
+            ToggleFeatureModel<ToggleData> model) : base(view, model)
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Tortadex.Common.FeatureContent;
+using Tortadex.Common.FeatureStacks;
+using Tortadex.Common.Features.ModelExtensions;
+using Tortadex.Common.Interfaces;
+using PrinterExtensionCommon;
+
+namespace Tortadex.Common.Features.ColorCorrectionGraphics
+{
+    [FeatureStackIdAttribute(FeatureStackId.ColorCorrectionGraphics, FeatureStackLevel.Presenter)]
+    public class ColorCorrectionGraphicsPresenter : SelectionFeaturePresenter<BaseData>
+    {
+        public ColorCorrectionGraphicsPresenter(ISelectionFeatureView<BaseData> view, SelectionFeatureModel<BaseData> model)
+            : base(view, model)
+        {
+        }
+    }
+}

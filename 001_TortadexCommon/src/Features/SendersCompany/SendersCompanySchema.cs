@@ -1,0 +1,151 @@
+using Tortadex.Common.PrintSchema;
+using Tortadex.Common.Resources;
+
+namespace Tortadex.Common.Features.SendersCompany
+{
+    /// <summary>
+    /// FeatureStack Schema implementation for Senders Company.
+    /// </summary>
+    [FeatureStackId(FeatureStackId.JobFaxSenderCompanyID, FeatureStackLevel.SchemaModel)]
+    public class SendersCompanySchema : BaseSchema, IContentFeatureSchema<BaseData>
+    {
+        #region Private Members
+
+        private int _maxLength = 0;
+
+        #endregion
+
+        #region Construction
+
+        /// <summary>
+        /// Constructor for a  Senders Company schema
+        /// </summary>
+        public SendersCompanySchema()
+        {
+            Diagnostics.Log.Msg(Diagnostics.LogLevel.Info, "Created");
+        }
+
+        #endregion
+
+        #region Properties
+
+        /// <summary>
+        /// XML element or attribute name.
+        /// </summary>
+        public override string PrintSchemaFeatureName
+        {
+            get { return "%lps%JobFaxSenderCompanyID"; }
+        }
+
+        #endregion
+
+        #region Public Methods
+
+        /// <summary>
+        /// Gets the display name of the feature
+        /// </summary>
+        /// <returns>Returns the display name for the Senders Company.</returns>
+        public string GetFeatureDisplayName()
+        {
+            return ResourceSystem.GetString("SendersCompany");
+        }
+
+        /// <summary>
+        /// Sets the user feature options into the print ticket
+        /// </summary>
+        /// <param name="value">The user facing configuration of the feature.</param>
+        /// <returns>true if Senders_Company set was successful, false otherwise.</returns>
+        public bool SetContent(BaseData value)
+        {
+            Diagnostics.Log.Enter("content.Data = '{0}'", value.Id);
+
+            PrintSchemaReturnCode retCode = PrintSchema.PrintSchemaCore.SetTicketData(XPath.Ticket.Name, value.Id);
+
+            if (PrintSchemaReturnCode.Success != retCode)
+            {
+                Diagnostics.Log.Exit("return = false");
+                return false;
+            }
+
+            Diagnostics.Log.Exit("return = true");
+
+            return true;
+        }
+
+        /// <summary>
+        /// Gets the current user configured feature state.
+        /// </summary>
+        /// <returns>The user configuration of the feature.</returns>
+        public BaseData GetContent()
+        {
+            Diagnostics.Log.Enter("");
+
+            string name = PrintSchema.PrintSchemaCore.GetTicketData(XPath.Ticket.Name);
+            Diagnostics.Log.Msg(Diagnostics.LogLevel.Verbose, "Senders Company = '{0}'", name);
+
+            Diagnostics.Log.Exit("");
+            return new BaseData(name,name);
+        }
+
+        /// <summary>
+        /// Gets the minimum length of the content required by the feature.
+        /// </summary>
+        /// <returns>The minimum length of the content.</returns>
+        public int GetMinLength()
+        {
+            return 0;
+        }
+
+        /// <summary>
+        /// Gets the maximum length of the content from the capabilities.
+        /// </summary>
+        /// <returns>maximum length of the content.</returns>
+        public int GetMaxLength()
+        {
+            string jobSenderFaxNumberMaxLength = PrintSchema.PrintSchemaCore.GetSingleCapability(XPath.Caps.MaxLength);
+            if (!int.TryParse(jobSenderFaxNumberMaxLength, out _maxLength))
+            {
+                Diagnostics.Log.Msg(Diagnostics.LogLevel.Error, "Failed to parse MaxLength from capabilities {0}", jobSenderFaxNumberMaxLength);
+            }
+
+            return _maxLength;
+        }
+
+        #endregion
+
+        #region XPath Constants
+
+        /// <summary>
+        /// XPath Constants
+        /// </summary>
+        public struct XPath
+        {
+            /// <summary>
+            /// Print ticket XPath components
+            /// </summary>
+            public struct Ticket
+            {
+                /// <summary>
+                /// XPath to the Senders Company setting in the ticket
+                /// </summary>
+                public const string Name =
+                    "/%psf%PrintTicket/%psf%ParameterInit[@name='%lps%JobFaxSenderCompanyID']/%psf%Value";
+
+            }
+
+            /// <summary>
+            /// XPath constant components for PrintCapabilities
+            /// </summary>
+            public struct Caps
+            {
+                /// <summary>
+                /// XPath to the MaxLength setting in the capabilities
+                /// </summary>
+                public const string MaxLength = 
+                    "/%psf%PrintCapabilities/%psf%ParameterDef[@name='%lps%JobFaxSenderCompanyID']/%psf%Property[@name='%psf%MaxLength']/%psf%Value";
+
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,30 @@
+using Tortadex.Common.Features.Watermark;
+using Tortadex.Common.Dto.Printpoint;
+using Tortadex.Common.Views;
+
+namespace Tortadex.Common.Features.WatermarkOtherPages
+{
+    /// <summary>
+    /// Presenter class for the WatermarkOtherPages feature. It handles the
+    /// population of the WatermarkOtherPages feature view and subscribes
+    /// to it's events.
+    /// </summary>
+    [FeatureStackId(FeatureStackId.WatermarkOtherPages, FeatureStackLevel.Presenter)]
+    public class WatermarkOtherPagesPresenter : SelectionFeaturePresenter<WatermarkData>
+    {
+        /// <summary>
+        /// Default constructor for WatermarkOtherPagesPresenter. This is
+        /// expected to set the View variable to the view passed in as
+        /// parameter view.
+        /// </summary>
+        /// <param name="view">Data interface with the attached feature view.</param>
+        /// <param name="model">Data interface with the feature model.</param>
+        public WatermarkOtherPagesPresenter(ISelectionFeatureView<WatermarkData> view, SelectionFeatureModel<WatermarkData> model) : base(view, model)
+        {
+            if (model.IsConfigUtilLocked)
+            {
+                view.IsFeatureRestricted = true;
+            }
+        }
+    }
+}
