@@ -4,7 +4,7 @@ namespace Tortadex.Common.Presets
 {
 	public class ImportInfo
 	{
-		public ImportInfo(ImportAction action, PresetData data, string newPresetName)
+		public ImportInfo(ImportAction action, PresetData data, string newPresetName = null)
 		{
 			Action = action;
 			Preset = data;

@@ -20,7 +20,7 @@ namespace Tortadex.Common.Features.AdvancedLayout
             }
             catch (System.Exception e)
             {
-                Log.Exception(LogLevel.Error, e, "id={0}: ", id);
+                Log.Exception(LogLevel.Error, e, "id={0}: ", new object[] { id });
             }
         }
     }

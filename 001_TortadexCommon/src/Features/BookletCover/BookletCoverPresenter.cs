@@ -1,6 +1,5 @@
 namespace Tortadex.Common.Features.BookletCover
 {
-    using Infrastructure;
 
     [FeatureStackIdAttribute(FeatureStackId.BookletCover, FeatureStackLevel.Presenter)]
     public class BookletCoverPresenter : SelectionFeaturePresenter<ToggleData>

@@ -1,4 +1,3 @@
-using Tortadex.Common.Features.Toggle;
 
 namespace Tortadex.Common.Features.Collate
 {

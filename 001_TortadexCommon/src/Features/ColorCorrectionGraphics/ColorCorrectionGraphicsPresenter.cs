@@ -1,8 +1,3 @@
-using Tortadex.Common.FeatureContent;
-using Tortadex.Common.FeatureStacks;
-using Tortadex.Common.Features.ModelExtensions;
-using Tortadex.Common.Interfaces;
-using PrinterExtensionCommon;
 
 namespace Tortadex.Common.Features.ColorCorrectionGraphics
 {

@@ -1,7 +1,3 @@
-using Tortadex.Common.ContentModelExtensions;
-using Tortadex.Common.FeatureContent;
-using Tortadex.Common.FeatureStacks;
-using Tortadex.Common.Interfaces;
 using Tortadex.Common.Diagnostics;
 
 namespace Tortadex.Common.Features.FaxComments

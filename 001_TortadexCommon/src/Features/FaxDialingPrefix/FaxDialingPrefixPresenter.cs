@@ -29,7 +29,7 @@ namespace Tortadex.Common.Features.FaxDialingPrefix
         }
         private void _model_IsInputValidChanged(object sender, Features.FeatureEventArgs<bool> e)
         {
-            Log.Enter("e = '{0}'", e);
+            Log.Enter("e = '{0}'", new object[] { e });
 
             _view.IsValid = e.Data;
 

@@ -41,7 +41,7 @@ namespace Tortadex.Common.Features.FaxDialingPrefix
             PrintSchemaReturnCode returnCode =
                 PrintSchemaCore.SetTicketData(XPath.Ticket.Name, value.Id);
 
-            if (returnCode != PrintSchemaReturnCode.Successful)
+            if (returnCode != PrintSchemaReturnCode.Success)
             {
                 Log.Exit("return = false");
                 return false;

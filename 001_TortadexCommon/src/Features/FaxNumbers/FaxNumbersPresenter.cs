@@ -40,7 +40,7 @@ namespace Tortadex.Common.Features.FaxNumbers
 
         private void _model_IsInputValidChanged(object sender, Features.FeatureEventArgs<bool> e)
         {
-            Log.Enter("e = '{0}'", e);
+            Log.Enter("e = '{0}'", new object[] { e });
 
             _view.IsValid = e.Data;
 

@@ -38,7 +38,7 @@ public class FaxNumbersSchema : BaseSchema, IContentFeatureSchema<BaseData>
             PrintSchemaReturnCode returnCode =
                 PrintSchemaCore.SetTicketData(XPath.Ticket.Name, value.Id);
 
-            if (returnCode != PrintSchemaReturnCode.Successful)
+            if (returnCode != PrintSchemaReturnCode.Success)
             {
                 Log.Exit("return = false");
                 return false;

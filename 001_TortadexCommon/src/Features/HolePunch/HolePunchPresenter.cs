@@ -4,9 +4,9 @@ namespace Tortadex.Common.Features.HolePunch
 	/// Main (non-view) component of the feature
 	/// </summary>
 	[FeatureStackId(FeatureStackId.HolePunch, FeatureStackLevel.Presenter)]
-	public class HolePunchPresenter : SelectionFeaturePresenter<Data.BaseData>
+	public class HolePunchPresenter : SelectionFeaturePresenter<BaseData>
 	{
-		public HolePunchPresenter(ISelectionFeatureView<Data.BaseData> view, SelectionFeatureModel<Data.BaseData> model)
+		public HolePunchPresenter(ISelectionFeatureView<BaseData> view, SelectionFeatureModel<BaseData> model)
 			: base(view, model)
 		{
 		}

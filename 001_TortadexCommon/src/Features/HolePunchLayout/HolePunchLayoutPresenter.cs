@@ -4,9 +4,9 @@ namespace Tortadex.Common.Features.HolePunchLayout
 	/// Main (non-view) component of the feature
 	/// </summary>
 	[FeatureStackId(FeatureStackId.HolePunchLayout, FeatureStackLevel.Presenter)]
-	public class HolePunchLayoutPresenter : SelectionFeaturePresenter<Data.BaseData>
+	public class HolePunchLayoutPresenter : SelectionFeaturePresenter<BaseData>
 	{
-		public HolePunchLayoutPresenter(ISelectionFeatureView<Data.BaseData> view, SelectionFeatureModel<Data.BaseData> model)
+		public HolePunchLayoutPresenter(ISelectionFeatureView<BaseData> view, SelectionFeatureModel<BaseData> model)
 			: base(view, model)
 		{
 		}

@@ -1,4 +1,3 @@
-using Tortadex.Common.FeatureCommon;
 using Tortadex.Common.Diagnostics;
 
 namespace Tortadex.Common.Features.MIOEnableFrontAndBackCover

@@ -1,4 +1,3 @@
-using Tortadex.Common.ComponentModel;
 using Tortadex.Common.Diagnostics;
 
 namespace Tortadex.Common.Features.MIOLastPageInputBin

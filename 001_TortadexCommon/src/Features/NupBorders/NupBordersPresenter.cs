@@ -4,9 +4,9 @@ namespace Tortadex.Common.Features.NupBorders
 	/// Main (non-view) component of the feature
 	/// </summary>
 	[FeatureStackId(FeatureStackId.NupBorders, FeatureStackLevel.Presenter)]
-	public class NupBordersPresenter : SelectionFeaturePresenter<Data.BaseData>
+	public class NupBordersPresenter : SelectionFeaturePresenter<BaseData>
 	{
-		public NupBordersPresenter(ISelectionFeatureView<Data.BaseData> view, SelectionFeatureModel<Data.BaseData> model)
+		public NupBordersPresenter(ISelectionFeatureView<BaseData> view, SelectionFeatureModel<BaseData> model)
 			: base(view, model)
 		{
 		}

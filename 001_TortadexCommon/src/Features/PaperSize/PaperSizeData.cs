@@ -1,7 +1,5 @@
 using System;
 using Tortadex.Common.Diagnostics;
-using Tortadex.Common.Exceptions;
-using Tortadex.Common.Extensions;
 
 namespace Tortadex.Common.Features.PaperSize
 {

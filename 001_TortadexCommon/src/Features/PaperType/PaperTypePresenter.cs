@@ -1,4 +1,3 @@
-using Tortadex.Common.Shell.FeatureStack;
 namespace Tortadex.Common.Features.PaperType
 {
     [FeatureStackId(FeatureStackId.PaperType, FeatureStackLevel.Presenter)]

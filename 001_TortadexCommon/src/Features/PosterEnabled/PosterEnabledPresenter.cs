@@ -1,4 +1,3 @@
-using Tortadex.Common.Entities;
 
 namespace Tortadex.Common.Features.PosterEnabled
 {

@@ -1,5 +1,4 @@
 using Tortadex.Common.Diagnostics;
-using Tortadex.Common.Exceptions;
 using System;
 using System.Management.Automation;
 

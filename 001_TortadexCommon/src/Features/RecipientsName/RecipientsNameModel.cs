@@ -1,4 +1,3 @@
-using Tortadex.Common.FeatureCommon;
 
 namespace Tortadex.Common.Features.RecipientsName
 {

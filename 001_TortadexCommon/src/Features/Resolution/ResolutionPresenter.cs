@@ -1,5 +1,4 @@
 using Tortadex.Common.Features.Resolution;
-using Tortadex.Common.Shell.FeatureStack;
 namespace Tortadex.Common.Features.Resolution
 {
     [FeatureStackId(FeatureStackId.Resolution, FeatureStackLevel.Presenter)]

@@ -1,8 +1,6 @@
 using Tortadex.Common.Diagnostics;
 using Tortadex.Common.Resources;
 using Tortadex.Common.PrintSchema;
-using Tortadex.Common.PrintStore;
-using Tortadex.Common.XmlData;
 
 namespace Tortadex.Common.Features.SendersFax
 {

@@ -1,5 +1,3 @@
-using Tortadex.Common.Dto.Printpoint;
-using Tortadex.Common.Views;
 
 namespace Tortadex.Common.Features.Staple
 {
