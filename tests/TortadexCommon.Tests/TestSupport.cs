@@ -34,13 +34,22 @@ namespace Tortadex.Common.Tests
         }
 
         /// <summary>
-        /// A feature of the capabilities; each option is "name=display name".
+        /// A feature of the capabilities; each option is "name=display name", or an Option's XML.
         /// </summary>
         public static string Feature(string name, string displayName, params string[] options)
         {
             return "<psf:Feature name='" + name + "'>" + DisplayName(displayName) +
-                   string.Concat(options.Select(x => x.Split('=')).Select(x => "<psf:Option name='" + x[0] + "'>" + DisplayName(x[1]) + "</psf:Option>")) +
-                   "</psf:Feature>";
+                   string.Concat(options.Select(x => x.StartsWith("<") ? x : Option(x.Split('=')[0], x.Split('=')[1]))) + "</psf:Feature>";
+        }
+
+        /// <summary>
+        /// An option with its scored properties, each "name=value".
+        /// </summary>
+        public static string Option(string name, string displayName, params string[] scoredProperties)
+        {
+            return "<psf:Option name='" + name + "'>" + DisplayName(displayName) +
+                   string.Concat(scoredProperties.Select(x => "<psf:ScoredProperty name='" + x.Split('=')[0] + "'><psf:Value>" + x.Split('=')[1] + "</psf:Value></psf:ScoredProperty>")) +
+                   "</psf:Option>";
         }
 
         public static string Parameter(string name, int maxLength)

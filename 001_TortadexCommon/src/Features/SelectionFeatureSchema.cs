@@ -49,11 +49,11 @@ namespace Tortadex.Common.Features
         protected abstract T CreateT(string id, string displayName);
 
         /// <summary>
-        /// The XPath of an option of the feature in the capabilities.
+        /// The value of a scored property of an option of the feature in the capabilities; empty when it has none.
         /// </summary>
-        protected string OptionXPath(string id)
+        protected string GetScoredProperty(string id, string propertyName)
         {
-            return CapsFeatureXPath + "/%psf%Option[@name='" + id + "']";
+            return PrintSchemaCore.GetSingleCapability(OptionXPath(id) + "/%psf%ScoredProperty[@name='" + propertyName + "']/%psf%Value");
         }
 
         #endregion Protected Methods
@@ -61,6 +61,11 @@ namespace Tortadex.Common.Features
         #region XPath Definition
 
         private const string DisplayNameXPath = "/%psf%Property[@name='%psk%DisplayName']/%psf%Value";
+
+        private string OptionXPath(string id)
+        {
+            return CapsFeatureXPath + "/%psf%Option[@name='" + id + "']";
+        }
 
         private string CapsFeatureXPath
         {
