@@ -28,14 +28,22 @@ namespace Tortadex.Common.PrintSchema
         public static void Load(string printTicketXml, string printCapabilitiesXml)
         {
             Log.Enter();
-            XmlDocument ticket = new XmlDocument { PreserveWhitespace = true };
-            ticket.LoadXml(printTicketXml);
             XmlDocument capabilities = new XmlDocument { PreserveWhitespace = true };
             capabilities.LoadXml(printCapabilitiesXml);
-            _ticket = ticket;
+            LoadPrintTicket(printTicketXml);
             _capabilities = capabilities;
             SessionBoundLazy.EndSession();
             Log.Exit();
+        }
+
+        /// <summary>
+        /// Makes another ticket the current one, such as a preset's; the session goes on.
+        /// </summary>
+        public static void LoadPrintTicket(string printTicketXml)
+        {
+            XmlDocument ticket = new XmlDocument { PreserveWhitespace = true };
+            ticket.LoadXml(printTicketXml);
+            _ticket = ticket;
         }
 
         /// <summary>
