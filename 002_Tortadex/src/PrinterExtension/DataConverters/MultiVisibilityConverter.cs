@@ -3,7 +3,6 @@ namespace Tortadex.PrinterExtension.DataConverters {
     using System.Globalization;
     using System.Linq;
     using Tortadex.Common.Diagnostics;
-    using Tortadex.Common.WPFToolkit.Converters;
     using System.Windows;
     using System.Windows.Data;
 
