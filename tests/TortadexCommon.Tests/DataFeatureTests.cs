@@ -4,7 +4,6 @@ using Tortadex.Common.Features.Color;
 using Tortadex.Common.Features.PaperSize;
 using Tortadex.Common.Features.PrintHold;
 using Tortadex.Common.Features.Resolution;
-using Tortadex.Common.PrintSchema;
 using Xunit;
 
 namespace Tortadex.Common.Tests
@@ -14,14 +13,7 @@ namespace Tortadex.Common.Tests
         private static SelectionView<T> Present<T>(FeatureStackId id, string feature, params string[] options)
         {
             Xml.Start(Xml.Ticket(), Xml.Caps(Xml.Feature(feature, "Feature", options)));
-            SelectionView<T> view = new SelectionView<T>();
-            FeatureStackFactory.CreatePresenter(id, view);
-            return view;
-        }
-
-        private static string Selected(string feature)
-        {
-            return PrintSchemaCore.GetTicketData("/%psf%PrintTicket/%psf%Feature[@name='" + feature + "']/%psf%Option/@name");
+            return SelectionView<T>.Of(id);
         }
 
         [Fact]
@@ -37,7 +29,7 @@ namespace Tortadex.Common.Tests
             Assert.True(a4.IsValid());
             Assert.False(view.Options.Last().IsValid());
             view.Choose(x => x.DisplayName == "A4");
-            Assert.Equal("%psk%ISOA4", Selected("%psk%PageMediaSize"));
+            Assert.Equal("%psk%ISOA4", Xml.TicketOption("%psk%PageMediaSize"));
         }
 
         [Fact]
@@ -52,7 +44,7 @@ namespace Tortadex.Common.Tests
             Assert.Equal(24U, color.DriverBPP);
             Assert.False(view.Options.Last().IsValid());
             view.Choose(x => x.Id == "%psk%Monochrome");
-            Assert.Equal("%psk%Monochrome", Selected("%psk%PageOutputColor"));
+            Assert.Equal("%psk%Monochrome", Xml.TicketOption("%psk%PageOutputColor"));
         }
 
         [Fact]
@@ -67,7 +59,7 @@ namespace Tortadex.Common.Tests
             Assert.Equal("1200", best.EnhancedResolutionId);
             Assert.False(view.Options.Last().IsValid());
             view.Choose(x => x.Id == "%lps%Dpi1200");
-            Assert.Equal("%lps%Dpi1200", Selected("%psk%PageResolution"));
+            Assert.Equal("%lps%Dpi1200", Xml.TicketOption("%psk%PageResolution"));
         }
 
         [Fact]
@@ -80,7 +72,7 @@ namespace Tortadex.Common.Tests
             Assert.Equal("Off, Prints the job at once.", view.Options.First().ToString());
             Assert.Equal("", view.Options.Last().PrintAndHoldHelpText);
             view.Choose(x => x.Id == "%lps%Confidential");
-            Assert.Equal("%lps%Confidential", Selected("%lps%PrintHold"));
+            Assert.Equal("%lps%Confidential", Xml.TicketOption("%lps%PrintHold"));
         }
     }
 }

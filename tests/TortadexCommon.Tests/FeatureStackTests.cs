@@ -10,39 +10,20 @@ namespace Tortadex.Common.Tests
         private const string Quality = "psk:PageOutputQuality";
         private const string NumberPath = "/%psf%PrintTicket/%psf%ParameterInit[@name='%lps%JobFaxNumberID']/%psf%Value";
 
-        private static SelectionView<T> Present<T>(FeatureStackId id)
-        {
-            SelectionView<T> view = new SelectionView<T>();
-            FeatureStackFactory.CreatePresenter(id, view);
-            return view;
-        }
-
-        private static ContentView PresentContent(FeatureStackId id)
-        {
-            ContentView view = new ContentView();
-            FeatureStackFactory.CreatePresenter(id, view);
-            return view;
-        }
-
-        private static string Option(string feature)
-        {
-            return PrintSchemaCore.GetTicketData("/%psf%PrintTicket/%psf%Feature[@name='" + feature + "']/%psf%Option/@name");
-        }
-
         [Fact]
         public void SelectionFeatureShowsCapabilitiesAndWritesTheChoice()
         {
             Xml.Start(Xml.Ticket(Xml.Selected(Quality, "psk:Normal")),
                       Xml.Caps(Xml.Feature(Quality, "Print Quality", "psk:Draft=Draft", "psk:Normal=Normal", "psk:High=High")));
 
-            SelectionView<BaseData> view = Present<BaseData>(FeatureStackId.PrintQuality);
+            SelectionView<BaseData> view = SelectionView<BaseData>.Of(FeatureStackId.PrintQuality);
 
             Assert.Equal("Print Quality", view.FeatureDisplayName);
             Assert.Equal(new[] { "Draft", "Normal", "High" }, view.Options.Select(x => x.DisplayName));
             Assert.Equal("%psk%Normal", view.SelectedOption.Id);
             Assert.True(view.IsFeatureEnabled);
             view.Choose(x => x.Id == "%psk%High");
-            Assert.Equal("%psk%High", Option("%psk%PageOutputQuality"));
+            Assert.Equal("%psk%High", Xml.TicketOption("%psk%PageOutputQuality"));
             Assert.Contains("<psf:Option name=\"psk:High\"", PrintSchemaCore.GetPrintTicketXml());
         }
 
@@ -52,8 +33,8 @@ namespace Tortadex.Common.Tests
             Xml.Start(Xml.Ticket(Xml.Selected(Quality, "psk:Photo")),
                       Xml.Caps(Xml.Feature(Quality, "Print Quality", "psk:Draft=Draft", "psk:High=High")));
 
-            Assert.Equal("%psk%Draft", Present<BaseData>(FeatureStackId.PrintQuality).SelectedOption.Id);
-            Assert.Equal("%psk%Draft", Option("%psk%PageOutputQuality"));
+            Assert.Equal("%psk%Draft", SelectionView<BaseData>.Of(FeatureStackId.PrintQuality).SelectedOption.Id);
+            Assert.Equal("%psk%Draft", Xml.TicketOption("%psk%PageOutputQuality"));
         }
 
         [Fact]
@@ -63,15 +44,15 @@ namespace Tortadex.Common.Tests
                       Xml.Caps(Xml.Feature("lps:Duplex", "Two-sided", "psk:OneSided=Off", "psk:TwoSidedLongEdge=Long edge"),
                                Xml.Feature("lps:UI_Setup_Paper", "Paper", "lps:Roll=Roll", "lps:Sheet=Sheet")));
 
-            SelectionView<BaseData> duplex = Present<BaseData>(FeatureStackId.Duplex);
-            SelectionView<BaseData> paper = Present<BaseData>(FeatureStackId.UI_Setup_Paper);
-            SelectionView<BaseData> empty = Present<BaseData>(FeatureStackId.UI_Setup_Two_Guns);
+            SelectionView<BaseData> duplex = SelectionView<BaseData>.Of(FeatureStackId.Duplex);
+            SelectionView<BaseData> paper = SelectionView<BaseData>.Of(FeatureStackId.UI_Setup_Paper);
+            SelectionView<BaseData> empty = SelectionView<BaseData>.Of(FeatureStackId.UI_Setup_Two_Guns);
 
             Assert.Equal("Two-sided", duplex.FeatureDisplayName);
             Assert.Equal(2, duplex.Options.Count());
             Assert.Null(duplex.SelectedOption);
             paper.Choose(x => x.DisplayName == "Sheet");
-            Assert.Equal("%lps%Sheet", Option("%lps%UI_Setup_Paper"));
+            Assert.Equal("%lps%Sheet", Xml.TicketOption("%lps%UI_Setup_Paper"));
             Assert.False(empty.IsFeatureEnabled);
         }
 
@@ -93,12 +74,12 @@ namespace Tortadex.Common.Tests
         {
             Xml.Start(Xml.Ticket(Xml.Selected(feature, "psk:Off")), Xml.Caps(Xml.Feature(feature, "Toggle", "psk:Off=Off", "psk:On=On")));
 
-            SelectionView<ToggleData> view = Present<ToggleData>(id);
+            SelectionView<ToggleData> view = SelectionView<ToggleData>.Of(id);
 
             Assert.False(view.SelectedOption.ToggleState);
             Assert.True(view.IsFeatureEnabled);
             view.Choose(x => x.ToggleState);
-            Assert.Equal("%psk%On", Option("%" + feature.Replace(":", "%")));
+            Assert.Equal("%psk%On", Xml.TicketOption("%" + feature.Replace(":", "%")));
             Assert.True(((SelectionFeatureModel<ToggleData>)FeatureStackFactory.GetConstrainable(id)).Selection.ToggleState);
         }
 
@@ -139,7 +120,7 @@ namespace Tortadex.Common.Tests
         {
             Xml.Start(Xml.Ticket(), Xml.Caps(Xml.Parameter("lps:" + parameter, 40)));
 
-            ContentView view = PresentContent(id);
+            ContentView view = ContentView.Of(id);
             view.Type("1234");
 
             Assert.Equal(40, view.MaxLength);
@@ -150,8 +131,8 @@ namespace Tortadex.Common.Tests
         public void FaxNumbersAndDialingPrefixAreValidated()
         {
             Xml.Start(Xml.Ticket(), Xml.Caps(Xml.Parameter("lps:JobFaxNumberID", 20), Xml.Parameter("lps:JobFaxDialingPrefixID", 5)));
-            ContentView numbers = PresentContent(FeatureStackId.JobFaxNumberID);
-            ContentView prefix = PresentContent(FeatureStackId.JobFaxDialingPrefixID);
+            ContentView numbers = ContentView.Of(FeatureStackId.JobFaxNumberID);
+            ContentView prefix = ContentView.Of(FeatureStackId.JobFaxDialingPrefixID);
             Assert.True(numbers.IsValid);
             prefix.Type("");
 
@@ -195,13 +176,13 @@ namespace Tortadex.Common.Tests
                       Xml.Caps(Xml.Parameter("lps:JobFaxNumberID", 20), Xml.Parameter("lps:JobFaxNameID", 20), Xml.Feature("lps:JobFaxIncludeCoverPage", "Cover", "psk:Off=Off", "psk:On=On")),
                       "DriverName=Tortadex\nConfigUtilLocked=JobFaxNumberID, JobFaxIncludeCoverPage");
 
-            ContentView numbers = PresentContent(FeatureStackId.JobFaxNumberID);
-            ContentView names = PresentContent(FeatureStackId.JobFaxNameID);
+            ContentView numbers = ContentView.Of(FeatureStackId.JobFaxNumberID);
+            ContentView names = ContentView.Of(FeatureStackId.JobFaxNameID);
 
             Assert.True(numbers.IsFeatureRestricted);
             Assert.False(numbers.IsFeatureEnabled);
             Assert.False(names.IsFeatureRestricted);
-            Assert.True(Present<ToggleData>(FeatureStackId.IncludeCoverPageWithFax).IsFeatureRestricted);
+            Assert.True(SelectionView<ToggleData>.Of(FeatureStackId.IncludeCoverPageWithFax).IsFeatureRestricted);
         }
     }
 }

@@ -58,7 +58,7 @@ namespace Tortadex.Common.Tests
             PrintSchemaCore.SetTicketData("/%psf%PrintTicket/%psf%Feature[@name='%psk%PageOutputQuality']/%psf%Option/@name", "%psk%High");
 
             Assert.True(PresetManager.LoadPreset(Preset("Draft")));
-            Assert.Equal("%psk%Draft", PrintSchemaCore.GetTicketData("/%psf%PrintTicket/%psf%Feature[@name='%psk%PageOutputQuality']/%psf%Option/@name"));
+            Assert.Equal("%psk%Draft", Xml.TicketOption("%psk%PageOutputQuality"));
         }
 
         [Fact]

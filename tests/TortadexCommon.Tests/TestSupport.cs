@@ -62,6 +62,14 @@ namespace Tortadex.Common.Tests
             return "<psf:Feature name='" + feature + "'><psf:Option name='" + option + "'/></psf:Feature>";
         }
 
+        /// <summary>
+        /// The option that the ticket holds for a feature, such as "%psk%PageOutputQuality".
+        /// </summary>
+        public static string TicketOption(string feature)
+        {
+            return PrintSchemaCore.GetTicketData("/%psf%PrintTicket/%psf%Feature[@name='" + feature + "']/%psf%Option/@name");
+        }
+
         public static string DisplayName(string displayName)
         {
             return "<psf:Property name='psk:DisplayName'><psf:Value>" + displayName + "</psf:Value></psf:Property>";
@@ -93,6 +101,16 @@ namespace Tortadex.Common.Tests
         public bool IsFeatureRestricted { get; set; }
         public event EventHandler<FeatureEventArgs<T>> SelectionChanged;
 
+        /// <summary>
+        /// A view of the feature, bound through FeatureStackFactory.
+        /// </summary>
+        public static SelectionView<T> Of(FeatureStackId id)
+        {
+            SelectionView<T> view = new SelectionView<T>();
+            FeatureStackFactory.CreatePresenter(id, view);
+            return view;
+        }
+
         public void Choose(Func<T, bool> option)
         {
             SelectionChanged(this, new FeatureEventArgs<T>(Options.First(option)));
@@ -111,6 +129,16 @@ namespace Tortadex.Common.Tests
         public bool IsFeatureEnabled { get; set; }
         public bool IsFeatureRestricted { get; set; }
         public event EventHandler<FeatureEventArgs<BaseData>> ContentChanged;
+
+        /// <summary>
+        /// A view of the feature, bound through FeatureStackFactory.
+        /// </summary>
+        public static ContentView Of(FeatureStackId id)
+        {
+            ContentView view = new ContentView();
+            FeatureStackFactory.CreatePresenter(id, view);
+            return view;
+        }
 
         public void Type(string text)
         {
