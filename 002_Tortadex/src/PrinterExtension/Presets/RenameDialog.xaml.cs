@@ -30,7 +30,6 @@ namespace Tortadex.PrinterExtension.Presets
             nameBox.MaxLength = maxLength;
             nameBox.Text = name;
             nameBox.SelectAll();
-            nameBox.Focus();
         }
         #endregion
 
