@@ -120,5 +120,19 @@ namespace Tortadex.Common.Tests
             Assert.Equal(PresetType.User, PresetManager.GetPresets(false).First(x => x.Name == "Office").Source);
             Assert.False(PresetManager.ImportPresets(new[] { new ImportInfo(ImportAction.Rename, photo, "Draft") }));
         }
+
+        [Fact]
+        public void AnUnreadableUserPresetsFileIsNotOverwritten()
+        {
+            PresetManager.SavePreset("Draft");
+            string file = Path.Combine(_folder, "UserPresets.xml");
+            string stored = File.ReadAllText(file);
+            File.WriteAllText(file, stored.Remove(stored.Length - 5));
+            string unreadable = File.ReadAllText(file);
+
+            Assert.False(PresetManager.SavePreset("Photo"));
+            Assert.False(PresetManager.ImportPresets(new[] { new ImportInfo(ImportAction.Replace, new PresetData("Photo", PresetType.User, "1.0", Xml.Ticket())) }));
+            Assert.Equal(unreadable, File.ReadAllText(file));
+        }
     }
 }

@@ -70,7 +70,11 @@ namespace Tortadex.Common.Presets
         /// </summary>
         public bool SavePreset(string presetName)
         {
-            List<PresetData> presets = ReadPresets(_userPresetsFile);
+            List<PresetData> presets = ReadPresets(_userPresetsFile, nullWhenUnreadable: true);
+            if (presets == null)
+            {
+                return false;
+            }
             presets.RemoveAll(x => x.Name == presetName);
             if (!IsNewName(presets, presetName))
             {
@@ -100,7 +104,11 @@ namespace Tortadex.Common.Presets
         /// </summary>
         public bool ImportPresets(IEnumerable<ImportInfo> presets)
         {
-            List<PresetData> userPresets = ReadPresets(_userPresetsFile);
+            List<PresetData> userPresets = ReadPresets(_userPresetsFile, nullWhenUnreadable: true);
+            if (userPresets == null)
+            {
+                return false;
+            }
             bool imported = true;
             foreach (ImportInfo info in presets.Where(x => x.Action != ImportAction.Skip))
             {
@@ -151,7 +159,7 @@ namespace Tortadex.Common.Presets
             return written;
         }
 
-        private static List<PresetData> ReadPresets(string path, PresetType? source = null)
+        private static List<PresetData> ReadPresets(string path, PresetType? source = null, bool nullWhenUnreadable = false)
         {
             try
             {
@@ -163,7 +171,7 @@ namespace Tortadex.Common.Presets
             catch (Exception ex)
             {
                 Log.Exception(LogLevel.Info, ex, "No presets read from " + path);
-                return new List<PresetData>();
+                return nullWhenUnreadable && File.Exists(path) ? null : new List<PresetData>();
             }
         }
 
