@@ -59,7 +59,7 @@ namespace Tortadex.Common.Features
         // Override the GetHashCode() method
         public override int GetHashCode()
         {
-            return this.DisplayName.GetHashCode() ^ this.Id.GetHashCode() ^ this.ToggleState.GetHashCode();
+            return HashCode.Combine(this.DisplayName, this.Id, this.ToggleState);
         }
 
         public Boolean ToggleState { get; private set; }

@@ -1,20 +1,28 @@
+using System;
 using System.Collections.ObjectModel;
 
 namespace Tortadex.Common.Presets
 {
     /// <summary>
-    /// The presets that a view lists, kept current as they change.
+    /// The presets that a view lists, kept current as they change until it is disposed.
     /// </summary>
-    public class PresetsVM
+    public class PresetsVM : IDisposable
     {
         public PresetsVM()
         {
             Items = new ObservableCollection<PresetData>();
             Refresh();
-            PresetManager.PresetsChanged += (sender, e) => Refresh();
+            PresetManager.PresetsChanged += _presetsChanged = (sender, e) => Refresh();
+        }
+
+        public void Dispose()
+        {
+            PresetManager.PresetsChanged -= _presetsChanged;
         }
 
         public ObservableCollection<PresetData> Items { get; private set; }
+
+        private readonly EventHandler _presetsChanged;
 
         private void Refresh()
         {

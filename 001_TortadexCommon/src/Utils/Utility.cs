@@ -14,7 +14,7 @@ namespace Tortadex.Common.Utils
             string modelOption = string.Empty;
             try
             {
-                var PS = PowerShell.Create();
+                using var PS = PowerShell.Create();
                 foreach (PSObject psobject in PS.AddScript(command).Invoke())
                 {
                         name = psobject.Members["PropertyName"].Value.ToString();

@@ -32,9 +32,12 @@ namespace Tortadex.PrinterExtension
         #region Event Handlers
         private void OnManagePresets(object sender, RoutedEventArgs e)
         {
-            var dialog = new ManagePresetsDialog(new PresetsVM(), null);
-            dialog.Owner = this;
-            dialog.ShowDialog();
+            using (var presets = new PresetsVM())
+            {
+                var dialog = new ManagePresetsDialog(presets, null);
+                dialog.Owner = this;
+                dialog.ShowDialog();
+            }
         }
 
         private void OnOk(object sender, RoutedEventArgs e)
