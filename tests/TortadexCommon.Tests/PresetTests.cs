@@ -127,8 +127,8 @@ namespace Tortadex.Common.Tests
             PresetManager.SavePreset("Draft");
             string file = Path.Combine(_folder, "UserPresets.xml");
             string stored = File.ReadAllText(file);
-            File.WriteAllText(file, stored.Remove(stored.Length - 5));
-            string unreadable = File.ReadAllText(file);
+            string unreadable = stored.Remove(stored.Length - 5);
+            File.WriteAllText(file, unreadable);
 
             Assert.False(PresetManager.SavePreset("Photo"));
             Assert.False(PresetManager.ImportPresets(new[] { new ImportInfo(ImportAction.Replace, new PresetData("Photo", PresetType.User, "1.0", Xml.Ticket())) }));
