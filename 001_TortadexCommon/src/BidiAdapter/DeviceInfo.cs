@@ -27,19 +27,19 @@ namespace Tortadex.Common.BidiAdapter
             return !ReferenceEquals(c, null) && this == c;
         }
 
-        public bool Equals(DeviceInfo cons)
+        public bool Equals(DeviceInfo device)
         {
             // If parameter is null return false.
-            if ((object)cons == null)
+            if ((object)device == null)
             {
                 return false;
             }
 
-            if ((Manufacturer == cons.Manufacturer) &&
-                (Model == cons.Model) &&
-                (DeviceIP == cons.DeviceIP) &&
-                (Location == cons.Location) &&
-                (DeviceFamily == cons.DeviceFamily))
+            if ((Manufacturer == device.Manufacturer) &&
+                (Model == device.Model) &&
+                (DeviceIP == device.DeviceIP) &&
+                (Location == device.Location) &&
+                (DeviceFamily == device.DeviceFamily))
             {
                 return true;
             }
@@ -91,16 +91,16 @@ namespace Tortadex.Common.BidiAdapter
             return !ReferenceEquals(c, null) && this == c;
         }
 
-        public bool Equals(DeviceStatus cons)
+        public bool Equals(DeviceStatus status)
         {
             // If parameter is null return false.
-            if ((object)cons == null)
+            if ((object)status == null)
             {
                 return false;
             }
 
-            if ((State == cons.State) &&
-                (Reason == cons.Reason))
+            if ((State == status.State) &&
+                (Reason == status.Reason))
             {
                 return true;
             }

@@ -77,10 +77,10 @@ public class FaxCommentsSchema : BaseSchema, IContentFeatureSchema<BaseData>
 
         public int GetMaxLength()
         {
-            string Maxlength = PrintSchemaCore.GetSingleCapability(XPath.Caps.MaxLength);
-            if (!Int32.TryParse(Maxlength, out _maxLength))
+            string maxLength = PrintSchemaCore.GetSingleCapability(XPath.Caps.MaxLength);
+            if (!Int32.TryParse(maxLength, out _maxLength))
             {
-                Log.Msg(LogLevel.Error, "Failed to parse MaxLength from capabilities {0}", Maxlength);
+                Log.Msg(LogLevel.Error, "Failed to parse MaxLength from capabilities {0}", maxLength);
             }
             return _maxLength;
         }

@@ -52,12 +52,12 @@ public class FaxNumbersSchema : BaseSchema, IContentFeatureSchema<BaseData>
         {
             Log.Enter("");
 
-            string nameId = PrintSchemaCore.GetTicketData(XPath.Ticket.Name);
+            string faxNumbers = PrintSchemaCore.GetTicketData(XPath.Ticket.Name);
 
-            Log.Msg(LogLevel.Verbose, "nameId = '{0}'", nameId);
+            Log.Msg(LogLevel.Verbose, "nameId = '{0}'", faxNumbers);
             Log.Exit("");
 
-            return new BaseData(nameId, nameId);
+            return new BaseData(faxNumbers, faxNumbers);
         }
 
         #region IMappableSchema Members
@@ -69,10 +69,10 @@ public class FaxNumbersSchema : BaseSchema, IContentFeatureSchema<BaseData>
 
         public int GetMaxLength()
         {
-            string Maxlength = PrintSchemaCore.GetSingleCapability(XPath.Caps.MaxLength);
-            if (!Int32.TryParse(Maxlength, out _maxLength))
+            string maxLength = PrintSchemaCore.GetSingleCapability(XPath.Caps.MaxLength);
+            if (!Int32.TryParse(maxLength, out _maxLength))
             {
-                Log.Msg(LogLevel.Error, "Failed to parse MaxLength from capabilities {0}", Maxlength);
+                Log.Msg(LogLevel.Error, "Failed to parse MaxLength from capabilities {0}", maxLength);
             }
             return _maxLength;
         }

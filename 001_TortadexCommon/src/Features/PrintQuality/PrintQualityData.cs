@@ -14,13 +14,13 @@ namespace Tortadex.Common.Features.PrintQuality
             return ( ( obj is PrintQualityData ) && ( this == ( PrintQualityData ) obj ) );
         }
 
-        public bool Equals( PrintQualityData PrintQuality )
+        public bool Equals( PrintQualityData printQuality )
         {
-            if ( ( Object ) PrintQuality == null )
+            if ( ( Object ) printQuality == null )
             {
                 return false;
             }
-            if ( ( Id == PrintQuality.Id ) && ( DisplayName == PrintQuality.DisplayName ) )
+            if ( ( Id == printQuality.Id ) && ( DisplayName == printQuality.DisplayName ) )
             {
                 return true;
             }

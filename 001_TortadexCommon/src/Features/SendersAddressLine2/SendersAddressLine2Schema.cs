@@ -102,11 +102,11 @@ namespace Tortadex.Common.Features.SendersAddressLine2
         /// <returns>maximum length of the content.</returns>
         public int GetMaxLength()
         {
-            string jobSenderFaxNumberMaxLength = PrintSchema.PrintSchemaCore.GetSingleCapability(XPath.Caps.MaxLength);
+            string maxLength = PrintSchema.PrintSchemaCore.GetSingleCapability(XPath.Caps.MaxLength);
 
-            if (!int.TryParse(jobSenderFaxNumberMaxLength, out _maxLength))
+            if (!int.TryParse(maxLength, out _maxLength))
             {
-                Diagnostics.Log.Msg(Diagnostics.LogLevel.Error, "Failed to parse MaxLength from capabilities {0}", jobSenderFaxNumberMaxLength);
+                Diagnostics.Log.Msg(Diagnostics.LogLevel.Error, "Failed to parse MaxLength from capabilities {0}", maxLength);
             }
 
             return _maxLength;
