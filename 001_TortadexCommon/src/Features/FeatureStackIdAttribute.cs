@@ -68,8 +68,7 @@ namespace Tortadex.Common.Features
         /// <returns>the FeatureStackId</returns>
         public static FeatureStackId ParseId(string parm)
         {
-            var id = Enum.Parse(typeof(FeatureStackId), parm, true);
-            return (FeatureStackId)id;
+            return Enum.Parse<FeatureStackId>(parm, true);
         }
 
         /// <summary>

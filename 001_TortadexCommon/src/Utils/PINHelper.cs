@@ -15,7 +15,7 @@ namespace Tortadex.Common.Utils
         private const string _regExXL = "XL";
         private const string _regExModelName = "";
 
-        private static string _modelName = (!string.IsNullOrEmpty("")) ? PropertyBag.GetModelName() : string.Empty;
+        private static string _modelName = (!string.IsNullOrEmpty(_regExModelName)) ? PropertyBag.GetModelName() : string.Empty;
         private static string _drivername;
 
         public static string DriverName
