@@ -15,10 +15,10 @@ namespace Tortadex.Common.Help
 
         public HelpTopic(string id, string desc)
         {
-            long num;
-            if (long.TryParse(id, NumberStyles.None, null, out num))
+            long parsedId;
+            if (long.TryParse(id, NumberStyles.None, null, out parsedId))
             {
-                this.Id = num;
+                this.Id = parsedId;
             }
             else
             {
